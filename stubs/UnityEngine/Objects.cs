@@ -57,12 +57,7 @@ public class GameObject : Object
         return scene.Where(gameObject => gameObject.activeInHierarchy && gameObject.tag == tag).ToArray();
     }
 
-    public void SendMessage(string methodName)
-    {
-        SendMessage(methodName, null);
-    }
-
-    public void SendMessage(string methodName, object value)
+    public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
     {
         bool received = false;
         if (activeInHierarchy)
@@ -70,9 +65,15 @@ public class GameObject : Object
             foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToArray())
                 received |= behaviour.Call(methodName, value);
         }
-        if (!received)
+        if (!received && options == SendMessageOptions.RequireReceiver)
             Debug.Log("SendMessage " + methodName + " has no receiver!");
     }
+}
+
+public enum SendMessageOptions
+{
+    RequireReceiver,
+    DontRequireReceiver
 }
 
 public class Component : Object
