@@ -64,7 +64,7 @@ static class Program
         Collider second = b.GetComponent<Collider>();
         if (!a.activeSelf || !b.activeSelf || first == null || second == null || !first.enabled || !second.enabled)
         {
-            Console.WriteLine("no contact: both need to be active with an enabled collider");
+            Console.WriteLine("no contact");
             return;
         }
         a.SendMessage("OnTriggerEnter", second, SendMessageOptions.DontRequireReceiver);
@@ -77,20 +77,15 @@ static class Program
         foreach (GameObject item in objects.Where(item => item.activeSelf))
         {
             string line = item.name + " [" + item.tag + "] " + item.transform.position;
-            Text text = item.GetComponent<Text>();
-            Slider slider = item.GetComponent<Slider>();
-            NavMeshAgent agent = item.GetComponent<NavMeshAgent>();
-            Light light = item.GetComponent<Light>();
-            Collider collider = item.GetComponent<Collider>();
-            if (text != null)
+            if (item.GetComponent<Text>() is Text text)
                 line += " text \"" + text.text + "\"";
-            if (slider != null)
+            if (item.GetComponent<Slider>() is Slider slider)
                 line += " value " + slider.value;
-            if (agent != null)
+            if (item.GetComponent<NavMeshAgent>() is NavMeshAgent agent)
                 line += " agent to " + agent.destination + " speed " + agent.speed + (agent.enabled ? " on" : " off");
-            if (light != null)
+            if (item.GetComponent<Light>() is Light light)
                 line += light.enabled ? " light on" : " light off";
-            if (collider != null && !collider.enabled)
+            if (item.GetComponent<Collider>() is Collider collider && !collider.enabled)
                 line += " collider off";
             Console.WriteLine(line);
         }
