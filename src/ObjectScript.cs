@@ -68,10 +68,12 @@ public class ObjectScript : MonoBehaviour
         //Set the loop repeats
         for (int count = 1; count < 5; count++)
         {
+            oldtask = currentTask.name;
             //same as previous task, random a task from task list
             index = Random.Range(0, Tasks.Length);
             //Sets new task 
             currentTask = Tasks[index];
+            newtask = currentTask.name;
             Debug.Log(currentTask.name);
             //but check if the old task and new task are the same
             if (oldtask == newtask)

@@ -37,4 +37,25 @@ public class ObjectTests : SceneTest
         Assert.Equal("Exit", chores.currentTask.tag);
         Assert.Equal(6, output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries).Length);
     }
+
+    // Over 300 games of two chores, 1200 picks follow another: about 300 repeat the last chore
+    // with the redraw, 600 without it
+    [Fact]
+    public void ChoreSeldomRepeatsTheLastOne()
+    {
+        int repeats = 0;
+        for (int game = 0; game < 300; game++)
+        {
+            Application.Reset();
+            ObjectScript chores = GameManager("Laundry", "Bed");
+            GameObject last = null;
+            for (int pick = 0; pick < 5; pick++)
+            {
+                Frames(1, 10);
+                repeats += chores.currentTask == last ? 1 : 0;
+                last = chores.currentTask;
+            }
+        }
+        Assert.InRange(repeats, 150, 450);
+    }
 }
