@@ -126,10 +126,11 @@ static class Program
         Text winLooseText = Make("WinLooseText", "Untagged", 0, 0).AddComponent<Text>();
         Slider spookfill = Make("Spookfill", "Untagged", 0, 0).AddComponent<Slider>();
         spookfill.maxValue = 100;
-        GameObject menuText = Make("MenuText", "Untagged", 0, 0);
-        menuText.AddComponent<Text>().text = "Menu";
-        menuText.AddComponent<MenuManager>();
-        menuText.SetActive(false);
+        GameObject menuButton = Make("MenuText", "Untagged", 0, 0);
+        Text menuText = menuButton.AddComponent<Text>();
+        menuText.text = "Menu";
+        menuButton.AddComponent<MenuManager>();
+        menuButton.SetActive(false);
 
         GameObject homeOwner = Solid("HomeOwner", "HomeOwner", 0, 0);
         homeOwner.AddComponent<NavMeshAgent>();
@@ -138,7 +139,7 @@ static class Program
         spook.Spookfill = spookfill;
         spook.Spookbar = Make("Spookbar", "Untagged", 0, 0).transform;
         spook.WinLooseText = winLooseText;
-        spook.MenuText = menuText.GetComponent<Text>();
+        spook.MenuText = menuText;
 
         ObjectScript tasks = Make("GameManager", "Untagged", 0, 0).AddComponent<ObjectScript>();
         tasks.Laundry = Make("Laundry", "Task", 6, 6);
@@ -150,7 +151,7 @@ static class Program
         tasks.Player = player.gameObject;
         tasks.currentTask = player.gameObject;
         tasks.LooseText = winLooseText;
-        tasks.MenuText = menuText.GetComponent<Text>();
+        tasks.MenuText = menuText;
 
         Solid("DoorDown", "Untagged", 3, 0).AddComponent<DoorScript>().facingDownward = true;
         Solid("DoorRight", "Untagged", 0, 3).AddComponent<DoorScript>().facingRight = true;
