@@ -5,11 +5,13 @@ using UnityEngine;
 public class ObjectReset : MonoBehaviour
 {
     Vector3 spawnLocation;
+    string spawnTag;
     // Start is called before the first frame update
     void Start()
     {
         //Starting spawn for objects
         spawnLocation = transform.position;
+        spawnTag = gameObject.tag;
     }
 
     // Update is called once per frame
@@ -41,7 +43,8 @@ public class ObjectReset : MonoBehaviour
         yield return new WaitForSeconds(3);
         //and teleports the object back to it's orginal spawn location/position
         transform.position = spawnLocation;
-        // With the tag cleared, a returned object cannot scare again until it is moved again.
-        gameObject.tag = "Untagged";
+        // With its first tag back, a returned object can be grabbed again but cannot scare until
+        // it is moved again.
+        gameObject.tag = spawnTag;
     }
 }

@@ -18,7 +18,7 @@ public class ObjectTests : SceneTest
         Assert.Equal("Moved", cup.tag);
         Assert.Equal(new Vector3(0, 5, 0), cup.transform.position);
         Frames(1);
-        Assert.Equal("Untagged", cup.tag);
+        Assert.Equal("Grabbable", cup.tag);
         Assert.Equal(new Vector3(2, 0, 2), cup.transform.position);
     }
 
