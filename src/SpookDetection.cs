@@ -68,6 +68,9 @@ public class SpookDetection : MonoBehaviour
         {
             WinLooseText.text = "You Lose";
             MenuText.gameObject.SetActive(true);
+            // As with the win: the cursor for the menu, and no later scare overwrites the loss
+            Cursor.visible = true;
+            gameObject.SetActive(false);
         }
     }
     //Timer

@@ -76,8 +76,11 @@ public class SpookTests : SceneTest
     [Fact]
     public void ExitContactLoses()
     {
+        Cursor.visible = false;
         Contact(homeOwner, Make("Exit", "Exit"));
         Assert.Equal("You Lose", spook.WinLooseText.text);
         Assert.True(spook.MenuText.gameObject.activeSelf);
+        Assert.True(Cursor.visible);
+        Assert.False(homeOwner.activeSelf);
     }
 }
