@@ -47,7 +47,8 @@ public class SpookDetection : MonoBehaviour
         //if tagged objects are hit by Monster AI, AI will pause for 3 secounds
         if (other.gameObject.tag == "Moved" || other.gameObject.tag == "ClosedDoor")
         {
-            //Spook pause
+            //Spook pause, restarted so an earlier pause cannot cut this one short
+            StopCoroutine("Spook");
             StartCoroutine("Spook");
             //fills Spook bars
             Spookbars();

@@ -12,6 +12,7 @@ public class MonoBehaviour : Behaviour
     {
         public MonoBehaviour owner;
         public IEnumerator body;
+        public string methodName;
         public double resumeAt;
         public int afterFrame;
     }
@@ -21,14 +22,16 @@ public class MonoBehaviour : Behaviour
 
     public void StartCoroutine(string methodName)
     {
-        StartCoroutine((IEnumerator)Find(methodName).Invoke(this, null));
-    }
-
-    public void StartCoroutine(IEnumerator routine)
-    {
-        Routine started = new Routine { owner = this, body = routine };
+        IEnumerator body = (IEnumerator)Find(methodName).Invoke(this, null);
+        Routine started = new Routine { owner = this, body = body, methodName = methodName };
         routines.Add(started);
         Step(started);
+    }
+
+    // Stops this script's routines that were started by that name
+    public void StopCoroutine(string methodName)
+    {
+        routines.RemoveAll(routine => routine.owner == this && routine.methodName == methodName);
     }
 
     MethodInfo Find(string methodName)
